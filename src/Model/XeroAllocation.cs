@@ -19,10 +19,14 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         /// Created once per instance so ValidationErrors is never null.
         /// </summary>
         private XeroValidationErrorCollection _validationErrorCollection = new XeroValidationErrorCollection();
-        public IXeroInvoice Invoice { get; set; }
-        public IXeroPrepayment Prepayment { get; set; }
-        public IXeroOverpayment Overpayment { get; set; }
-        public IXeroCreditNote CreditNote { get; set; }
+        public XeroInvoice Invoice { get; set; }
+        public XeroPrepayment Prepayment { get; set; }
+        public XeroOverpayment Overpayment { get; set; }
+        public XeroCreditNote CreditNote { get; set; }
+        IXeroInvoice IXeroAllocation.Invoice { get { return Invoice; } set { Invoice = (XeroInvoice)value; } }
+        IXeroPrepayment IXeroAllocation.Prepayment { get { return Prepayment; } set { Prepayment = (XeroPrepayment)value; } }
+        IXeroOverpayment IXeroAllocation.Overpayment { get { return Overpayment; } set { Overpayment = (XeroOverpayment)value; } }
+        IXeroCreditNote IXeroAllocation.CreditNote { get { return CreditNote; } set { CreditNote = (XeroCreditNote)value; } }
         /// <summary>
         /// This flag is kept apart from Amount because a decimal cannot be null. Zero is therefore
         /// a real amount.

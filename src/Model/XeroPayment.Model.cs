@@ -47,15 +47,21 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         public decimal CurrencyRate { get; set; }
         public string Code { get; set; }
         /// <summary>
-        /// These references are settable interfaces and may be null; nothing creates them.
+        /// These references are settable and may be null; nothing creates them. COM callers set
+        /// them through the interface members below.
         /// </summary>
-        public IXeroAccount Account { get; set; }
+        public XeroAccount Account { get; set; }
         public string CreditNoteNumber { get; set; }
         public string InvoiceNumber { get; set; }
-        public IXeroOverpayment Overpayment { get; set; }
-        public IXeroPrepayment Prepayment { get; set; }
-        public IXeroCreditNote CreditNote { get; set; }
-        public IXeroInvoice Invoice { get; set; }
+        public XeroOverpayment Overpayment { get; set; }
+        public XeroPrepayment Prepayment { get; set; }
+        public XeroCreditNote CreditNote { get; set; }
+        public XeroInvoice Invoice { get; set; }
+        IXeroAccount IXeroPayment.Account { get { return Account; } set { Account = (XeroAccount)value; } }
+        IXeroOverpayment IXeroPayment.Overpayment { get { return Overpayment; } set { Overpayment = (XeroOverpayment)value; } }
+        IXeroPrepayment IXeroPayment.Prepayment { get { return Prepayment; } set { Prepayment = (XeroPrepayment)value; } }
+        IXeroCreditNote IXeroPayment.CreditNote { get { return CreditNote; } set { CreditNote = (XeroCreditNote)value; } }
+        IXeroInvoice IXeroPayment.Invoice { get { return Invoice; } set { Invoice = (XeroInvoice)value; } }
         public XeroPaymentTypeEnum PaymentType { get; set; }
         public XeroPaymantStatusEnum Status { get; set; }
         public string StatusAttributeString { get; set; }

@@ -1,0 +1,9 @@
+CREATE TABLE STARXeroToken (
+    ID INTEGER NOT NULL PRIMARY KEY,
+    Token LONGTEXT,
+    Created DATETIME,
+    CreatedByID INTEGER,
+    Amended DATETIME,
+    AmendedByID INTEGER
+);
+INSERT INTO STARXeroToken (ID) VALUES (1);
