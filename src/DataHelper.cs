@@ -364,6 +364,9 @@ namespace Zalrebex.Xero.OAuth2.Services
             dst.OrganisationID = src.OrganisationID;
             dst.OrganisationStatus = src.OrganisationStatus;
             dst.IsDemoCompany = src.IsDemoCompany;
+            dst.UsePaymentTerms = src.UsePaymentTerms;
+            dst.PaymentTerms.UseBills = src.PaymentTerms.UseBills;
+            dst.PaymentTerms.UseSales = src.PaymentTerms.UseSales;
             dst.PaymentTerms.Bills.UseDay = src.PaymentTerms.Bills.UseDay;
             dst.PaymentTerms.Bills.Day = src.PaymentTerms.Bills.Day;
             dst.PaymentTerms.Bills.Type = src.PaymentTerms.Bills.Type;
@@ -549,7 +552,7 @@ namespace Zalrebex.Xero.OAuth2.Services
             dst.IsDemoCompany = src.IsDemoCompany.HasValue ? src.IsDemoCompany.Value : false;
             dst.UsePaymentTerms = false;
             // dst.PaymentTerms and its Bills and Sales sections are written into, not replaced, so
-            // the model must already hold these objects. A missing Day becomes 0.
+            // the model must already hold these objects. A missing Day becomes 0, with UseDay off.
             if (src.PaymentTerms != null)
             {
                 dst.UsePaymentTerms = true;
@@ -558,12 +561,14 @@ namespace Zalrebex.Xero.OAuth2.Services
                 if (src.PaymentTerms.Bills != null)
                 {
                     dst.PaymentTerms.UseBills = true;
+                    dst.PaymentTerms.Bills.UseDay = src.PaymentTerms.Bills.Day.HasValue;
                     dst.PaymentTerms.Bills.Day = src.PaymentTerms.Bills.Day.HasValue ? src.PaymentTerms.Bills.Day.Value : 0;
                     dst.PaymentTerms.Bills.Type = src.PaymentTerms.Bills.Type;
                 }
                 if (src.PaymentTerms.Sales != null)
                 {
                     dst.PaymentTerms.UseSales = true;
+                    dst.PaymentTerms.Sales.UseDay = src.PaymentTerms.Sales.Day.HasValue;
                     dst.PaymentTerms.Sales.Day = src.PaymentTerms.Sales.Day.HasValue ? src.PaymentTerms.Sales.Day.Value : 0;
                     dst.PaymentTerms.Sales.Type = src.PaymentTerms.Sales.Type;
                 }
@@ -745,8 +750,8 @@ namespace Zalrebex.Xero.OAuth2.Services
             dst.SalesDefaultAccountCode = src.SalesDefaultAccountCode;
             dst.PurchasesDefaultAccountCode = src.PurchasesDefaultAccountCode;
             dst.UseBatchPayments = src.UseBatchPayments;
-            // The presence of source sections is tested here by null checks on the nested objects.
-            if (src.BatchPayments != null)
+            // The presence of source sections is tested here by the source's own Use* flags.
+            if (src.UseBatchPayments)
             {
                 dst.UseBatchPayments = true;
                 dst.BatchPayments.BankAccountName = src.BatchPayments.BankAccountName;
@@ -756,7 +761,7 @@ namespace Zalrebex.Xero.OAuth2.Services
                 dst.BatchPayments.Details = src.BatchPayments.Details;
             }
             dst.UseBalances = false;
-            if (src.Balances != null)
+            if (src.UseBalances)
             {
                 dst.UseBalances = true;
                 dst.Balances.AccountsPayable.Outstanding = src.Balances.AccountsPayable.Outstanding;
@@ -765,17 +770,17 @@ namespace Zalrebex.Xero.OAuth2.Services
                 dst.Balances.AccountsReceivable.Overdue = src.Balances.AccountsReceivable.Overdue;
             }
             dst.UsePaymentTerms = false;
-            if (src.PaymentTerms != null)
+            if (src.UsePaymentTerms)
             {
                 dst.UsePaymentTerms = true;
                 dst.PaymentTerms.UseBills = false;
-                if (src.PaymentTerms.Bills != null)
+                if (src.PaymentTerms.UseBills)
                 {
                     dst.PaymentTerms.UseBills = true;
                     dst.PaymentTerms.Bills.Day = src.PaymentTerms.Bills.Day;
                     dst.PaymentTerms.Bills.Type = src.PaymentTerms.Bills.Type;
                 }
-                if (src.PaymentTerms.Sales != null)
+                if (src.PaymentTerms.UseSales)
                 {
                     dst.PaymentTerms.UseSales = true;
                     dst.PaymentTerms.Sales.Day = src.PaymentTerms.Sales.Day;
@@ -783,7 +788,7 @@ namespace Zalrebex.Xero.OAuth2.Services
                 }
             }
             dst.UseBrandingTheme = false;
-            if (src.BrandingTheme != null)
+            if (src.UseBrandingTheme)
             {
                 dst.UseBrandingTheme = true;
                 dst.BrandingTheme.BrandingThemeID = src.BrandingTheme.BrandingThemeID;
@@ -1496,7 +1501,7 @@ namespace Zalrebex.Xero.OAuth2.Services
                 }
             }
             dst.CurrencyCode = src.CurrencyCode;
-            // CurrencyRate is copied when present.
+            dst.UseCurrencyRate = src.CurrencyRate != null;
             if (src.CurrencyRate != null)
             {
                 dst.CurrencyRate = src.CurrencyRate.Value;
@@ -2175,8 +2180,8 @@ namespace Zalrebex.Xero.OAuth2.Services
                 dst.Invoice = new XeroInvoice();
                 CopyInvoiceToXeroInvoice(src.Invoice, dst.Invoice);
             }
-            // The flag is set from whether the library value is non-null.
-            dst.HasValidationErrors = src.HasValidationErrors != null;
+            // A missing HasValidationErrors becomes false.
+            dst.HasValidationErrors = src.HasValidationErrors.HasValue ? src.HasValidationErrors.Value : false;
             if (src.ValidationErrors != null)
             {
                 dst.ValidationErrors.Clear();

@@ -108,11 +108,10 @@ namespace Zalrebex.Xero.OAuth2.Services
 				Task.WaitAll(tasks.ToArray());
 				if (response != null)
 				{
-					// An empty result list yields null here, so the caller gets an empty
-					// XeroContact while the code stays at the preset 200 "OK" rather than a
-					// not-found code.
+					// An empty result list yields null here, so the caller gets a null contact
+					// while the code stays at the preset 200 "OK" rather than a not-found code.
 					Contact contact = response.Data._Contacts.FirstOrDefault();
-					entity = new XeroContact();
+					entity = contact != null ? new XeroContact() : null;
 					if (contact != null && DataHelper.CopyContactToXeroContact(contact, (XeroContact)entity))
 					{
 						result.HttpCode = (int)response.StatusCode;
@@ -184,7 +183,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 					// Only the first match is returned when several contacts share the account
 					// number.
 					Contact contact = response.Data._Contacts.FirstOrDefault();
-					entity = new XeroContact();
+					entity = contact != null ? new XeroContact() : null;
 					if (contact != null && DataHelper.CopyContactToXeroContact(contact, (XeroContact)entity))
 					{
 						result.HttpCode = (int)response.StatusCode;
@@ -249,7 +248,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 				if (response != null)
 				{
 					Contact contact = response.Data._Contacts.FirstOrDefault();
-					entity = new XeroContact();
+					entity = contact != null ? new XeroContact() : null;
 					if (contact != null && DataHelper.CopyContactToXeroContact(contact, (XeroContact)entity))
 					{
 						result.HttpCode = (int)response.StatusCode;

@@ -132,4 +132,49 @@ public class ModelTests
         Assert.Same(lineItem, invoices[0].LineItems[0]);
         Assert.Throws<ArgumentOutOfRangeException>(() => invoices[-1]);
     }
+
+    /// <summary>
+    /// Each of these lost a value that it was given: the currency rate of an invoice, a payment's
+    /// present false HasValidationErrors, a contact clone's unset sections, an organisation
+    /// clone's payment terms, and an organisation's payment term days.
+    /// </summary>
+    [Fact]
+    public void ConversionsAndClonesKeepWhatTheyAreGiven()
+    {
+        XeroInvoice invoice = new XeroInvoice();
+        DataHelper.CopyInvoiceToXeroInvoice(new Invoice { CurrencyRate = 1.35m }, invoice);
+        Invoice sent = new Invoice();
+        DataHelper.CopyXeroInvoiceToInvoice(invoice, sent);
+        Assert.Equal(1.35m, sent.CurrencyRate);
+
+        XeroPayment payment = new XeroPayment();
+        DataHelper.CopyPaymentToXeroPayment(new Payment { HasAccount = false, HasValidationErrors = false }, payment);
+        Assert.False(payment.HasValidationErrors);
+
+        XeroContact contact = new XeroContact { ContactID = Guid.NewGuid(), Name = "Smith Ltd" };
+        XeroContact clone = new XeroContact();
+        DataHelper.CloneXeroContact(contact, clone);
+        Assert.False(clone.UseBatchPayments || clone.UseBalances || clone.UsePaymentTerms || clone.UseBrandingTheme);
+        Contact sentContact = new Contact();
+        DataHelper.CopyXeroContactToContact(clone, sentContact);
+        Assert.Null(sentContact.PaymentTerms);
+        Assert.Null(sentContact.Balances);
+        contact.UsePaymentTerms = true;
+        contact.PaymentTerms.UseSales = true;
+        contact.PaymentTerms.Sales.Day = 14;
+        DataHelper.CloneXeroContact(contact, clone);
+        Assert.True(clone.UsePaymentTerms && clone.PaymentTerms.UseSales);
+        Assert.False(clone.PaymentTerms.UseBills);
+
+        Organisation read = new Organisation { PaymentTerms = new PaymentTerm { Bills = new Bill { Day = 20, Type = XeroPaymentTermTypeEnum.OFFOLLOWINGMONTH } } };
+        XeroOrganisation organisation = new XeroOrganisation();
+        DataHelper.CopyOrganisationToXeroOrganisation(read, organisation);
+        XeroOrganisation organisationClone = new XeroOrganisation();
+        DataHelper.CloneXeroOrganisation(organisation, organisationClone);
+        Organisation sentOrganisation = new Organisation();
+        DataHelper.CopyXeroOrganisationToOrganisation(organisationClone, sentOrganisation);
+        Assert.Equal(20, sentOrganisation.PaymentTerms.Bills.Day);
+        Assert.Equal(XeroPaymentTermTypeEnum.OFFOLLOWINGMONTH, sentOrganisation.PaymentTerms.Bills.Type);
+        Assert.Null(sentOrganisation.PaymentTerms.Sales);
+    }
 }

@@ -104,7 +104,7 @@ public class XeroServiceTests
         Assert.Equal(200, result.HttpCode);
         Assert.NotEqual(Guid.Empty, created.ContactID);
 
-        IXeroContact byName = null, byAccount = null, byId = null;
+        IXeroContact byName = null, byAccount = null, byId = null, nobody = null;
         Assert.Equal(200, contacts.GetByName("Smith Ltd", ref byName).HttpCode);
         Assert.Equal(200, contacts.GetByAccountNumber("SMI01", ref byAccount).HttpCode);
         Assert.Equal(200, contacts.GetByID(created.ContactID, ref byId).HttpCode);
@@ -115,6 +115,8 @@ public class XeroServiceTests
             Assert.Equal("SMI01", found.AccountNumber);
             Assert.Equal("accounts@smith.example", found.EmailAddress);
         }
+        Assert.Equal(200, contacts.GetByName("Jones Ltd", ref nobody).HttpCode);
+        Assert.Null(nobody);
 
         byId.EmailAddress = "ledger@smith.example";
         IXeroContact updated = null;
