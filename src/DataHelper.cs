@@ -780,6 +780,7 @@ namespace Zalrebex.Xero.OAuth2.Services
                     dst.PaymentTerms.Bills.Day = src.PaymentTerms.Bills.Day;
                     dst.PaymentTerms.Bills.Type = src.PaymentTerms.Bills.Type;
                 }
+                dst.PaymentTerms.UseSales = false;
                 if (src.PaymentTerms.UseSales)
                 {
                     dst.PaymentTerms.UseSales = true;
@@ -1128,6 +1129,7 @@ namespace Zalrebex.Xero.OAuth2.Services
                     dst.PaymentTerms.Bills.Day = (src.PaymentTerms.Bills.Day != null ? src.PaymentTerms.Bills.Day.Value : 0);
                     dst.PaymentTerms.Bills.Type = src.PaymentTerms.Bills.Type;
                 }
+                dst.PaymentTerms.UseSales = false;
                 if (src.PaymentTerms.Sales != null)
                 {
                     dst.PaymentTerms.UseSales = true;
@@ -2119,10 +2121,8 @@ namespace Zalrebex.Xero.OAuth2.Services
             {
                 dst.Date = src.Date.Value;
             }
-            // HasAccount is read with .Value and has no null check, so the source payment must
-            // carry a HasAccount value. A null here throws InvalidOperationException before
-            // anything later in the method is copied.
-            dst.HasAccount = src.HasAccount.Value;
+            // A missing HasAccount becomes false.
+            dst.HasAccount = src.HasAccount.HasValue ? src.HasAccount.Value : false;
             dst.Details = src.Details;
             dst.Particulars = src.Particulars;
             dst.BankAccountNumber = src.BankAccountNumber;
@@ -2498,11 +2498,12 @@ namespace Zalrebex.Xero.OAuth2.Services
                 dst.Tracking.Clear();
                 foreach (var xeroTracking in src.Tracking)
                 {
-                    // The tracking entries are copied without their UseTrackingCategoryID and
-                    // UseTrackingOptionID flags, so the new entries keep their default flag
-                    // values.
+                    // The tracking entries are copied with their UseTrackingCategoryID and
+                    // UseTrackingOptionID flags.
                     var newXeroTracking = new XeroLineItemTracking
                     {
+                        UseTrackingCategoryID = xeroTracking.UseTrackingCategoryID,
+                        UseTrackingOptionID = xeroTracking.UseTrackingOptionID,
                         TrackingCategoryID = xeroTracking.TrackingCategoryID,
                         TrackingOptionID = xeroTracking.TrackingOptionID,
                         Name = xeroTracking.Name,

@@ -1,3 +1,4 @@
+using Zalrebex.Xero.OAuth2.Services.Exceptions;
 using Zalrebex.Xero.OAuth2.Services.Model;
 using Newtonsoft.Json;
 using System;
@@ -79,11 +80,12 @@ namespace Zalrebex.Xero.OAuth2.Services
 			ApiResponse<Contacts> response = null;
 
 			List<Task> tasks = new List<Task>();
-			// Token validation runs in parallel with the request task, not before it, so the
-			// request reads AccessTokenId and TenantId without waiting for validation to finish.
+			// The request task waits for token validation, so it reads the AccessTokenId and
+			// TenantId that validation leaves, and does not run when validation fails.
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				List<Guid> lst = new List<Guid>();
@@ -102,9 +104,8 @@ namespace Zalrebex.Xero.OAuth2.Services
 
 			try
 			{
-				// WaitAll rethrows every task fault wrapped in one AggregateException; only an
-				// ApiException as the first flattened inner exception changes the result, any
-				// other fault leaves the preset 200 "OK".
+				// WaitAll rethrows every task fault wrapped in one AggregateException, and the
+				// first flattened inner exception becomes the result.
 				Task.WaitAll(tasks.ToArray());
 				if (response != null)
 				{
@@ -124,13 +125,9 @@ namespace Zalrebex.Xero.OAuth2.Services
 				// Flatten unwraps the nested AggregateException from t.Wait inside Task.Run, so
 				// InnerException can be the ApiException itself.
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					// The library's error code becomes the result code, so callers see the API's
-					// HTTP status, e.g. 404 or 401.
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				// The library's error code becomes the result code, so callers see the API's
+				// HTTP status, e.g. 404 or 401; any other fault is reported as 501.
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}
@@ -162,6 +159,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				// The value is placed inside a quoted where filter, e.g. accNo ABC01 gives
@@ -194,11 +192,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			catch (AggregateException aex)
 			{
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}
@@ -229,6 +223,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				// Same quoted filter as the account-number lookup, e.g. Name == "Smith Ltd"; only
@@ -259,11 +254,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			catch (AggregateException aex)
 			{
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}
@@ -303,6 +294,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				Contacts contacts = new Contacts();
@@ -345,11 +337,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			catch (AggregateException aex)
 			{
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}
@@ -378,11 +366,12 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				Contact addcontact = new Contact();
-				// Here conversion runs inside the task; if it fails no request is sent, response
-				// stays null and the caller gets 200 "OK" with a null createdcontact.
+				// Here conversion runs inside the task; if it fails no request is sent and the
+				// caller gets 204 with a null createdcontact, as Update reports it.
 				if (DataHelper.CopyXeroContactToContact((XeroContact)contact, addcontact))
 				{
 					Contacts contacts = new Contacts();
@@ -396,6 +385,11 @@ namespace Zalrebex.Xero.OAuth2.Services
 						t.Wait();
 						response = t.Result;
 					}
+				}
+				else
+				{
+					result.HttpCode = 204;
+					result.Message = "contact failed to convert";
 				}
 			}));
 
@@ -424,11 +418,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			catch (AggregateException aex)
 			{
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}
@@ -456,6 +446,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				Contacts contacts = new Contacts();
@@ -495,11 +486,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			catch (AggregateException aex)
 			{
 				AggregateException comp = aex.Flatten();
-				if (comp != null && comp.InnerException is ApiException)
-				{
-					result.HttpCode = ((ApiException)comp.InnerException).ErrorCode;
-					result.Message = comp.InnerException.Message;
-				}
+				ExceptionHelper.ConstructException(comp.InnerException, result);
 			}
 			return result;
 		}

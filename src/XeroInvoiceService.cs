@@ -174,7 +174,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 		}
 
 		/// <summary>
-		/// Runs the request beside the token check and waits for both. On success the result
+		/// Runs the request once the token check is done, and waits for both. On success the result
 		/// carries the response's status code; a failure of the call comes back through
 		/// ExceptionHelper, and no response is returned.
 		/// </summary>
@@ -185,6 +185,7 @@ namespace Zalrebex.Xero.OAuth2.Services
 			tasks.Add(Task.Run(() => XeroService.ValidateXeroToken()));
 			tasks.Add(Task.Run(() =>
 			{
+				tasks[0].Wait();
 				string accessTokenId = XeroService.AccessTokenId;
 				string tenantId = XeroService.TenantId;
 				Task<ApiResponse<Invoices>> t = call(accessTokenId, tenantId);

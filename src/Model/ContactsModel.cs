@@ -172,7 +172,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(contact as XeroContact);
+                this.Add((XeroContact)contact);
             }
             catch (Exception ex)
             {
@@ -454,7 +454,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(person as XeroContactPerson);
+                this.Add((XeroContactPerson)person);
             }
             catch (Exception ex)
             {

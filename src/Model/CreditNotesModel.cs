@@ -255,7 +255,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(item as XeroCreditNote);
+                this.Add((XeroCreditNote)item);
             }
             catch (Exception ex)
             {

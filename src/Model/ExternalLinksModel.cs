@@ -129,7 +129,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(link as XeroExternalLink);
+                this.Add((XeroExternalLink)link);
             }
             catch (Exception ex)
             {

@@ -331,7 +331,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(item as XeroInvoice);
+                this.Add((XeroInvoice)item);
             }
             catch (Exception ex)
             {

@@ -137,7 +137,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(address as XeroAddress);
+                this.Add((XeroAddress)address);
             }
             catch (Exception ex)
             {

@@ -81,7 +81,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(item as XeroAllocation);
+                this.Add((XeroAllocation)item);
             }
             catch (Exception ex)
             {

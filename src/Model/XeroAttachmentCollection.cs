@@ -106,7 +106,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(attachment as XeroAttachment);
+                this.Add((XeroAttachment)attachment);
             }
             catch (Exception ex)
             {

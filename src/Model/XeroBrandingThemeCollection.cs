@@ -107,7 +107,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
             try
             {
-                this.Add(theme as XeroBrandingTheme);
+                this.Add((XeroBrandingTheme)theme);
             }
             catch (Exception ex)
             {

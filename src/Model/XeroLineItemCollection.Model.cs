@@ -74,8 +74,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// Null is rejected up front. A non-null item of another IXeroLineItem type becomes null
-        /// after the cast and is added as null.
+        /// Null is rejected up front. A non-null item of another IXeroLineItem type fails the cast
+        /// with InvalidCastException.
         /// </summary>
         void IXeroLineItemCollection.Add(IXeroLineItem item)
         {
@@ -85,7 +85,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                Add(item as XeroLineItem);
+                Add((XeroLineItem)item);
             }
             catch (Exception ex)
             {

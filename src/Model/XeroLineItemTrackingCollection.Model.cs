@@ -73,7 +73,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
 
         /// <summary>
         /// Null is rejected up front. A non-null entry of another IXeroLineItemTracking type
-        /// becomes null after the cast and is added as null.
+        /// fails the cast with InvalidCastException.
         /// </summary>
         void IXeroLineItemTrackingCollection.Add(IXeroLineItemTracking item)
         {
@@ -83,7 +83,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                Add(item as XeroLineItemTracking);
+                Add((XeroLineItemTracking)item);
             }
             catch (Exception ex)
             {

@@ -71,8 +71,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// Null is rejected up front. A non-null item of another IXeroOverpayment type becomes null
-        /// after the cast and is added as null.
+        /// Null is rejected up front. A non-null item of another IXeroOverpayment type fails the cast
+        /// with InvalidCastException.
         /// </summary>
         void IXeroOverpaymentCollection.Add(IXeroOverpayment item)
         {
@@ -82,7 +82,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                Add(item as XeroOverpayment);
+                Add((XeroOverpayment)item);
             }
             catch (Exception ex)
             {

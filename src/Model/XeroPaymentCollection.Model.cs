@@ -71,8 +71,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// Null is rejected up front. A non-null item of another IXeroPayment type becomes null
-        /// after the cast and is added as null.
+        /// Null is rejected up front. A non-null item of another IXeroPayment type fails the cast
+        /// with InvalidCastException.
         /// </summary>
         void IXeroPaymentCollection.Add(IXeroPayment item)
         {
@@ -82,7 +82,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                Add(item as XeroPayment);
+                Add((XeroPayment)item);
             }
             catch (Exception ex)
             {

@@ -136,8 +136,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// Null is rejected up front. A non-null phone of another IXeroPhone type becomes null
-        /// after the cast and is added as null.
+        /// Null is rejected up front. A non-null phone of another IXeroPhone type fails the cast
+        /// with InvalidCastException.
         /// </summary>
         void IXeroPhoneCollection.Add(IXeroPhone phone)
         {
@@ -147,7 +147,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                Add(phone as XeroPhone);
+                Add((XeroPhone)phone);
             }
             catch (Exception ex)
             {

@@ -78,9 +78,9 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                // An IXeroPrepayment that is not an XeroPrepayment becomes null here and is added
-                // as a null entry.
-                Add(item as XeroPrepayment);
+                // An IXeroPrepayment that is not an XeroPrepayment fails the cast here with
+                // InvalidCastException.
+                Add((XeroPrepayment)item);
             }
             catch (Exception ex)
             {

@@ -110,8 +110,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             try
             {
-                // A foreign implementation becomes null here and is stored as a null entry.
-                Add(category as XeroSalesTrackingCategory);
+                // A foreign implementation fails the cast here with InvalidCastException.
+                Add((XeroSalesTrackingCategory)category);
             }
             catch(Exception ex)
             {

@@ -72,9 +72,9 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             }
             if(contactGroup != null)
             {
-                // Takes an extra COM reference on the returned tenant and never releases it here.
+                // Releases the COM reference that GetIUnknownForObject takes, so none is leaked.
                 var pUnk = Marshal.GetIUnknownForObject(contactGroup);
-                Marshal.AddRef(pUnk);
+                Marshal.Release(pUnk);
             }
             return contactGroup;
         }

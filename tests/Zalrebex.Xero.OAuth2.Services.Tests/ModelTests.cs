@@ -135,8 +135,8 @@ public class ModelTests
 
     /// <summary>
     /// Each of these lost a value that it was given: the currency rate of an invoice, a payment's
-    /// present false HasValidationErrors, a contact clone's unset sections, an organisation
-    /// clone's payment terms, and an organisation's payment term days.
+    /// present false HasValidationErrors (or failed without HasAccount), a contact clone's unset
+    /// sections, an organisation clone's payment terms, and an organisation's payment term days.
     /// </summary>
     [Fact]
     public void ConversionsAndClonesKeepWhatTheyAreGiven()
@@ -148,8 +148,8 @@ public class ModelTests
         Assert.Equal(1.35m, sent.CurrencyRate);
 
         XeroPayment payment = new XeroPayment();
-        DataHelper.CopyPaymentToXeroPayment(new Payment { HasAccount = false, HasValidationErrors = false }, payment);
-        Assert.False(payment.HasValidationErrors);
+        DataHelper.CopyPaymentToXeroPayment(new Payment { HasValidationErrors = false }, payment);
+        Assert.False(payment.HasValidationErrors || payment.HasAccount);
 
         XeroContact contact = new XeroContact { ContactID = Guid.NewGuid(), Name = "Smith Ltd" };
         XeroContact clone = new XeroContact();

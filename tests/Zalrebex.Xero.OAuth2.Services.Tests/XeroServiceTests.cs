@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Xero.NetStandard.OAuth2.Client;
 using Xero.NetStandard.OAuth2.Token;
@@ -89,6 +90,12 @@ public class XeroServiceTests
         Assert.True(stored.ExpiresAtUtc > DateTime.UtcNow);
         Assert.Equal(stored.AccessToken, service.AccessTokenId);
         Assert.Equal(expired.Tenants[0].TenantId.ToString(), service.TenantId);
+
+        // A refreshed token that cannot be stored fails the call instead of passing as success.
+        store.StoreToken(expired);
+        XeroService unstored = TokenDatabase.Start(connection);
+        unstored.InitialiseTokenStore("Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "token.db"));
+        Assert.Equal(501, unstored.GetXeroContactService().GetByName("Nobody", ref found).HttpCode);
     }
 
     [Fact]
