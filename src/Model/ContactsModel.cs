@@ -160,8 +160,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// The `as` conversion turns an IXeroContact that is not a XeroContact into null before Add
-        /// is called.
+        /// An IXeroContact that is not a XeroContact fails the cast with InvalidCastException.
         /// </summary>
         void IXeroContactCollection.Add(IXeroContact contact)
         {

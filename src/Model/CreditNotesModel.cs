@@ -243,8 +243,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// An IXeroCreditNote that is not a XeroCreditNote becomes null through `as` before it is
-        /// added.
+        /// An IXeroCreditNote that is not a XeroCreditNote fails the cast with
+        /// InvalidCastException.
         /// </summary>
         void IXeroCreditNoteCollection.Add(IXeroCreditNote item)
         {

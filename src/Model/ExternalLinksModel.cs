@@ -118,7 +118,8 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// An IXeroExternalLink that is not a XeroExternalLink reaches Add as null through `as`.
+        /// An IXeroExternalLink that is not a XeroExternalLink fails the cast with
+        /// InvalidCastException.
         /// </summary>
         void IXeroExternalLinkCollection.Add(IXeroExternalLink link)
         {

@@ -320,7 +320,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         }
 
         /// <summary>
-        /// An IXeroInvoice that is not a XeroInvoice is turned into null by `as` before Add.
+        /// An IXeroInvoice that is not a XeroInvoice fails the cast with InvalidCastException.
         /// </summary>
         void IXeroInvoiceCollection.Add(IXeroInvoice item)
         {
