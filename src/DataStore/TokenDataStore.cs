@@ -78,13 +78,13 @@ namespace Zalrebex.Xero.OAuth2.Services.DataStore
                 try
                 {
                     cn.Open();
-                    System.Data.OleDb.OleDbCommand Com1 = new System.Data.OleDb.OleDbCommand();
-                    Com1.Connection = cn;
+                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
+                    cmd.Connection = cn;
                     // No WHERE clause; only the first row read is used, so the table is expected
                     // to hold one token row.
-                    Com1.CommandText = "SELECT ID , Token , Created , CreatedByID , Amended , AmendedByID FROM STARXeroToken; ";
+                    cmd.CommandText = "SELECT ID , Token , Created , CreatedByID , Amended , AmendedByID FROM STARXeroToken; ";
 
-                    System.Data.OleDb.OleDbDataReader reader = Com1.ExecuteReader();
+                    System.Data.OleDb.OleDbDataReader reader = cmd.ExecuteReader();
 
                     if (reader.Read())
                     {

@@ -17,7 +17,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         /// Mirrors the Guid attribute on the class; keep both in step when changing either.
         /// </summary>
         public const string IXeroLineItem_IID = "B1887027-8272-4078-BB78-27BFBD3967B4";
-        public const string XeroLineItem_CLDID = "A3878F66-797E-469D-B34C-CF978B9E3A24";
+        public const string XeroLineItem_CLSID = "A3878F66-797E-469D-B34C-CF978B9E3A24";
 
         #region Properties
 

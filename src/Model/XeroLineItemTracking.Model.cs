@@ -18,7 +18,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         /// Must match the Guid attribute above.
         /// </summary>
         public const string IXeroLineItemTracking_IID = "881236E0-C621-499F-AE86-2CC4FC2515E1";
-        public const string XeroLineItemTrcking_CLDID = "02697A4A-A976-4FDA-B5E3-FAE02F6C3AED";
+        public const string XeroLineItemTracking_CLSID = "02697A4A-A976-4FDA-B5E3-FAE02F6C3AED";
 
         #endregion COM Constants
         #region Properties

@@ -36,7 +36,7 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
         /// </summary>
         private XeroTenant _GetItem(object index)
         {
-            XeroTenant contactGroup = null;
+            XeroTenant tenant = null;
             try
             {
                 if (index is int)
@@ -46,15 +46,15 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
                     {
                         throw new ArgumentOutOfRangeException("index");
                     }
-                    contactGroup = base[ix];
+                    tenant = base[ix];
                 }
                 else if (index is string)
                 {
                     string sindex = Convert.ToString(index);
                     // A string that is not a GUID throws FormatException from Guid.Parse.
                     Guid guidTenantId = Guid.Parse(sindex);
-                    contactGroup = this.FirstOrDefault(q => q.TenantId == guidTenantId);
-                    if (contactGroup is null)
+                    tenant = this.FirstOrDefault(q => q.TenantId == guidTenantId);
+                    if (tenant is null)
                     {
                         // An unknown tenant id throws rather than returning null, so callers
                         // always get a tenant or an error.
@@ -70,13 +70,13 @@ namespace Zalrebex.Xero.OAuth2.Services.Model
             {
                 throw ex;
             }
-            if(contactGroup != null)
+            if(tenant != null)
             {
                 // Releases the COM reference that GetIUnknownForObject takes, so none is leaked.
-                var pUnk = Marshal.GetIUnknownForObject(contactGroup);
+                var pUnk = Marshal.GetIUnknownForObject(tenant);
                 Marshal.Release(pUnk);
             }
-            return contactGroup;
+            return tenant;
         }
 
         /// <summary>
