@@ -54,14 +54,12 @@ namespace Zalrebex.Xero.OAuth2.Services
 
 		public IXeroContact CreateXeroContact()
 		{
-			XeroContact contact = new XeroContact();
-			return contact;
+			return new XeroContact();
 		}
 
 		public IXeroContactCollection CreateXeroContactCollection()
 		{
-			XeroContactCollection collection = new XeroContactCollection();
-			return collection;
+			return new XeroContactCollection();
 		}
 
 		/// <summary>

@@ -53,14 +53,12 @@ namespace Zalrebex.Xero.OAuth2.Services
 
 		public IXeroInvoice CreateXeroInvoice()
 		{
-			XeroInvoice invoice = new XeroInvoice();
-			return invoice;
+			return new XeroInvoice();
 		}
 
 		public IXeroInvoiceCollection CreateXeroInvoiceCollection()
 		{
-			XeroInvoiceCollection collection = new XeroInvoiceCollection();
-			return collection;
+			return new XeroInvoiceCollection();
 		}
 
 		/// <summary>
